@@ -68,3 +68,125 @@ public enum StorageClass
 	STANDARD = 0,
 	UNKNOWN = 1,
 }
+
+public class CreateBucketCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public CreateBucketCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class DeleteBucketCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public DeleteBucketCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class DeleteObjectCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public DeleteObjectCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class GetBucketAccessControlPolicyCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public GetBucketAccessControlPolicyCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class GetBucketLoggingStatusCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public GetBucketLoggingStatusCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class GetObjectAccessControlPolicyCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public GetObjectAccessControlPolicyCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class GetObjectCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public GetObjectCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class GetObjectExtendedCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public GetObjectExtendedCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class ListAllMyBucketsCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public ListAllMyBucketsCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class ListBucketCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public ListBucketCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class PutObjectCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public PutObjectCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+public class PutObjectInlineCompletedEventArgs : AsyncCompletedEventArgs
+{
+	public PutObjectInlineCompletedEventArgs(Exception error, bool cancelled, object userState)
+		: base(error, cancelled, userState)
+	{
+	}
+}
+
+[XmlRoot(Namespace = "http://s3.amazonaws.com/doc/2006-03-01/")]
+public class ListBucketResult
+{
+	[XmlElement("Contents")]
+	public ListEntry[] Contents { get; set; }
+}
+
+public class ListEntry
+{
+	public string Key { get; set; }
+
+	public DateTime LastModified { get; set; }
+}
+
+public class GetObjectResult
+{
+	public byte[] Data { get; set; }
+
+	public DateTime LastModified { get; set; }
+}
+
+public class PutObjectResult
+{
+	public DateTime LastModified { get; set; }
+}
